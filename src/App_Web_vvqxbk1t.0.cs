@@ -536,10 +536,9 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControlTree(financemod_exportxmlfortally_aspx @__ctrl) {
             @__ctrl.Title = "";
-            // The master path here uses "Financemod", while the dependency list uses "FinanceMod".
-            // ASP.NET virtual paths resolve without regard to case on Windows hosting, so both
-            // refer to the same file.
-            @__ctrl.MasterPageFile = "~/Financemod/FinanceSubSiteMaster.master";
+            // The master path is spelled as in the dependency list and the folder: "FinanceMod".
+            // Paths are case-sensitive on this host.
+            @__ctrl.MasterPageFile = "~/FinanceMod/FinanceSubSiteMaster.master";
             // Event validation is off, so postbacks are accepted even when a posted value was not
             // in the list rendered to the client. This lets the college, account and year lists be
             // refilled on the server without the next postback failing validation.
