@@ -423,8 +423,8 @@ namespace ASP {
             System.Web.UI.IParserAccessor @__parser;
             @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             // The literal controls taken from the string resource carry the static table markup
-            // around the alert label and button. The closing tags on line 399 must match what they
-            // open.
+            // around the alert label and button. The closing tags in the last literal below must
+            // match what they open.
             @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(3486, 303, true));
             System.Web.UI.WebControls.Label @__ctrl1;
             @__ctrl1 = this.@__BuildControllbl_alert();
